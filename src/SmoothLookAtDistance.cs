@@ -1,6 +1,13 @@
 using UnityEngine;
 [System.Serializable] public partial class SmoothLookAtDistance : MonoBehaviour
 {
+    public Transform target;
+    public float damping;
+    public bool smooth;
+    public float distance;
+    public float bigR;
+    public float r;
+    private float t;
     public SmoothLookAtDistance()
     {
         damping = 6f;
