@@ -1,4 +1,3 @@
-// The example runs the frames as the engine would, one an input line.
 using System;
 using UnityEngine;
 var camera = new SmoothLookAtDistance { smooth = !args.Contains("rough") };

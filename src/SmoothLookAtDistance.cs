@@ -31,7 +31,7 @@ using UnityEngine;
             }
             else
             {
-                this.transform.rotation = new Quaternion();
+                this.transform.rotation = Quaternion.identity;
             }
             t += Time.deltaTime;
             // Only z follows the target.

@@ -15,7 +15,7 @@ public class MonoBehaviour : Component {}
 public class Transform : Object
 {
     public Vector3 position;
-    public Quaternion rotation = new Quaternion { q = N.Quaternion.Identity };
+    public Quaternion rotation = Quaternion.identity;
 }
 public class Rigidbody : Object { public bool freezeRotation; }
 public static class Time { public static float deltaTime; }
@@ -28,6 +28,7 @@ public struct Vector3
 public struct Quaternion
 {
     public N.Quaternion q;
+    public static Quaternion identity => new Quaternion { q = N.Quaternion.Identity };
     public static Quaternion LookRotation(Vector3 f) => new Quaternion { q = N.Quaternion.CreateFromRotationMatrix(
         N.Matrix4x4.CreateWorld(N.Vector3.Zero, new N.Vector3(-f.x, -f.y, -f.z), N.Vector3.UnitY)) };
     public static Quaternion Slerp(Quaternion a, Quaternion b, float t) =>

@@ -28,7 +28,7 @@ public class SmoothLookAtDistanceTests
         camera.smooth = false;
         camera.target = new Transform();
         Frame(1);
-        Assert.Equal(new System.Numerics.Quaternion(), camera.transform.rotation.q);
+        Assert.Equal(System.Numerics.Quaternion.Identity, camera.transform.rotation.q);
         Assert.Equal(-10, camera.transform.position.z);
     }
     [Fact] public void StartFreezesRotation()
